@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Only the attribute's presence matters; the type argument is not stored.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute
+{
+	public MonoPInvokeCallbackAttribute(Type type)
+	{
+	}
+}
