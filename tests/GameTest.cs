@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+// The game's statics are shared: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test is a fresh run of the game: no saved prefs and the statics as at launch.
+public abstract class GameTest
+{
+    protected GameTest()
+    {
+        PlayerPrefs.DeleteAll();
+        Time.timeScale = 1f;
+        AudioListener.pause = false;
+        adInitialize.initializeOnce = true;
+        MainMenu.Level = 0;
+        MainMenu.isRewardedVideoComplete = false;
+        GamePlay.isnext = false;
+        GamePlay.isGamePause = false;
+        CGlobals.isStaring = false;
+        CGlobals.isTilt = false;
+    }
+
+    // Runs the host's start on these commands and returns what it printed.
+    protected static string Play(params string[] commands)
+    {
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        try { Host.Run(new StringReader(string.Join("\n", commands))); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
+    }
+
+    // How many printed lines start with this text.
+    protected static int Count(string output, string start) =>
+        output.Split('\n').Count(line => line.StartsWith(start));
+}
