@@ -42,7 +42,8 @@ public static class Host
                 for (int i = (int)Math.Round(float.Parse(words[1]) / 0.02f); i > 0; i--) SceneManager.Frame(0.02f);
                 break;
             case "click":
-                var button = Active(words[1])?.Select(o => o.GetComponent<Button>()).FirstOrDefault(b => b != null && b.enabled && b.interactable);
+                var button = SceneManager.Objects.Where(o => o.name == words[1] && o.activeInHierarchy)
+                    .Select(o => o.GetComponent<Button>()).FirstOrDefault(b => b != null && b.enabled && b.interactable);
                 if (button == null) Console.WriteLine("no clickable button " + words[1]);
                 else foreach (var action in button.onClick)
                     try { action(); } catch (Exception e) { SceneManager.Report(e, "click " + words[1]); }
@@ -52,11 +53,11 @@ public static class Host
                 Input.Press(Enum.Parse<KeyCode>(words[1]));
                 break;
             case "touch":
-                GameObject a = Active(words[1])?.FirstOrDefault(), b = Active(words[2])?.FirstOrDefault();
+                GameObject a = Active(words[1]), b = Active(words[2]);
                 if (a != null && b != null) SceneManager.Touch(a, b);
                 break;
             case "tilt":
-                var tilted = Active(words[1])?.FirstOrDefault();
+                var tilted = Active(words[1]);
                 if (tilted != null) tilted.transform.eulerAngles = new Vector3(0, 0, float.Parse(words[2]));
                 break;
             case "show" when words.Length == 1:
@@ -73,13 +74,12 @@ public static class Host
         }
     }
 
-    // The objects of that name active in the hierarchy, or null, said, when there is none.
-    static IEnumerable<GameObject> Active(string name)
+    // The first object of that name active in the hierarchy, or null, said, when there is none.
+    static GameObject Active(string name)
     {
-        var found = SceneManager.Objects.Where(o => o.name == name && o.activeInHierarchy).ToList();
-        if (found.Count > 0) return found;
-        Console.WriteLine("no active object " + name);
-        return null;
+        var found = SceneManager.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
+        if (found == null) Console.WriteLine("no active object " + name);
+        return found;
     }
 
     static IEnumerable<T> All<T>() => SceneManager.Objects.SelectMany(o => o.GetComponents<T>());

@@ -118,7 +118,7 @@ public class MainMenu : MonoBehaviour
     }
     void Invoke_HERE_22()
     {
-        Application.LoadLevel("Menu");
+        Application.LoadLevel("MainMenu");
     }
 
     /// <summary>
@@ -238,12 +238,12 @@ public class MainMenu : MonoBehaviour
 
     public void removeAdds()
     {
-
+        PurchaseHandler.instance.Purchase("removeads");
     }
 
     public void unlockLevels()
     {
-
+        PurchaseHandler.instance.Purchase("unlocklevels");
     }
 	public void more_us()
 	{

@@ -34,7 +34,6 @@ public abstract class GameTest
         return output.ToString();
     }
 
-    // How many printed lines start with this text.
-    protected static int Count(string output, string start) =>
-        output.Split('\n').Count(line => line.StartsWith(start));
+    // How many printed lines are this line.
+    protected static int Count(string output, string line) => output.Split('\n').Count(printed => printed == line);
 }
