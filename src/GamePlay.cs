@@ -117,7 +117,7 @@ public class GamePlay : MonoBehaviour
 
 	public void GameCompletePanel()
 	{
-        if(PlayerPrefs.GetInt("removeads",0)==0){
+        if(PlayerPrefs.GetInt("Adds",0)==0){
           AdsManager.Instance.showBanner();
           AdsManager.Instance.hideBanner1();
           AdsManager.Instance.Levelcomplete();

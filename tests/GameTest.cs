@@ -34,6 +34,13 @@ public abstract class GameTest
         return output.ToString();
     }
 
+    // From launch through the menu into that level (the saved progress must reach it), then these commands.
+    protected static string PlayLevel(int level, params string[] commands) =>
+        Play(new[] { "wait 2.1", "click Play", "click Level" + level, "wait 3.3" }.Concat(commands).ToArray());
+
+    // What each plain `show` printed: [1] is the first.
+    protected static string[] Shows(string output) => output.Split("> show\n");
+
     // How many printed lines are this line.
     protected static int Count(string output, string line) => output.Split('\n').Count(printed => printed == line);
 }
