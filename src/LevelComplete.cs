@@ -70,7 +70,7 @@ public class LevelComplete : MonoBehaviour
 
 
 
-			// Level 5 hands car 21 to car 20; its second zone continues with cars 3 and 4.
+			// Level 5 hands car 21 to car 20; its second zone hands car 20 to car 4.
 			if (MainMenu.Level == 5) {
 				obj.gameObject.SetActive (false);
 				gamemanager.car [21].GetComponent<RCCCarControllerV2> ().canControl = false;
@@ -244,6 +244,7 @@ public class LevelComplete : MonoBehaviour
 		// Second zone: levels 1 and 3 finish here, the rest hand off to a third car.
 		if (obj.gameObject.tag == "CarParkingPoint2") {
 			if (MainMenu.Level == 1) {
+				obj.gameObject.SetActive (false);
 				// Invoke uses this exact method name, so it must stay in step with LevleComplete
 				// below.
 				Invoke ("LevleComplete", 2);
@@ -251,6 +252,7 @@ public class LevelComplete : MonoBehaviour
 			}
 
 			if (MainMenu.Level == 3) {
+				obj.gameObject.SetActive (false);
 				Invoke ("LevleComplete", 2);
 			}
 
@@ -258,9 +260,9 @@ public class LevelComplete : MonoBehaviour
 			// Levels 5, 7, 8, 9 and 10 show the third zone immediately rather than after a delay.
 			if (MainMenu.Level == 5) {
 				obj.gameObject.SetActive (false);
-				gamemanager.car [3].GetComponent<RCCCarControllerV2> ().canControl = false;
-				gamemanager.car [3].GetComponent<RCCCarControllerV2> ().runEngineAtAwake = false;
-				gamemanager.car [3].GetComponent<RCCCarControllerV2> ().engineRunning = false;
+				gamemanager.car [20].GetComponent<RCCCarControllerV2> ().canControl = false;
+				gamemanager.car [20].GetComponent<RCCCarControllerV2> ().runEngineAtAwake = false;
+				gamemanager.car [20].GetComponent<RCCCarControllerV2> ().engineRunning = false;
 				RCCCarCamera cam5 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
 				cam5.playerCar = gamemanager.car [4].transform;
 				gamemanager.car [4].GetComponent<RCCCarControllerV2> ().canControl = true;
@@ -379,6 +381,7 @@ public class LevelComplete : MonoBehaviour
 
 		// Third zone completes the level two seconds after entry, whatever the level.
 		if (obj.gameObject.tag == "CarParkingPoint3") {
+			obj.gameObject.SetActive (false);
 			print ("333333333333");
 			Invoke ("LevleComplete", 2);
 		}

@@ -76,6 +76,14 @@ public class GamePlayTests : GameTest
     }
 
     [Fact]
+    public void LevelFiveSecondZoneParksCarTwentyAndHandsControlToCarFour()
+    {
+        PlayerPrefs.SetInt("levelsp", 4);
+        var output = PlayLevel(5, "touch Player CarParkingPoint", "wait 2.1", "touch Player CarParkingPoint2", "show");
+        Assert.Contains("following: Car4\ncontrolled: Car4 (engine running)\n", Shows(output)[1]);
+    }
+
+    [Fact]
     public void LevelSixteenGoesStraightToTheThirdZoneWithTheRamp()
     {
         PlayerPrefs.SetInt("levelsp", 15);
