@@ -59,8 +59,8 @@ public class LevelComplete : MonoBehaviour
 				gamemanager.car [0].GetComponent<RCCCarControllerV2> ().engineRunning = false;
 				// Looks up the camera by the MainCamera tag each time; the scene must have a
 				// tagged camera carrying RCCCarCamera.
-				RCCCarCamera cam5 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
-				cam5.playerCar = gamemanager.car [1].transform;
+				RCCCarCamera cam1 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
+				cam1.playerCar = gamemanager.car [1].transform;
 				gamemanager.car [1].GetComponent<RCCCarControllerV2> ().canControl = true;
 				// Starts the engine of the newly controlled car.
 				gamemanager.car [1].GetComponent<RCCCarControllerV2> ().KillOrStartEngine ();
@@ -180,8 +180,8 @@ public class LevelComplete : MonoBehaviour
 				gamemanager.car [30].GetComponent<RCCCarControllerV2> ().canControl = false;
 				gamemanager.car [30].GetComponent<RCCCarControllerV2> ().runEngineAtAwake = false;
 				gamemanager.car [30].GetComponent<RCCCarControllerV2> ().engineRunning = false;
-				RCCCarCamera cam33 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
-				cam33.playerCar = gamemanager.car [31].transform;
+				RCCCarCamera cam13 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
+				cam13.playerCar = gamemanager.car [31].transform;
 				gamemanager.car [31].GetComponent<RCCCarControllerV2> ().canControl = true;
 				gamemanager.car [31].GetComponent<RCCCarControllerV2> ().KillOrStartEngine ();
 				Invoke ("Parking2", 2);
@@ -358,8 +358,8 @@ public class LevelComplete : MonoBehaviour
 				gamemanager.car [31].GetComponent<RCCCarControllerV2> ().canControl = false;
 				gamemanager.car [31].GetComponent<RCCCarControllerV2> ().runEngineAtAwake = false;
 				gamemanager.car [31].GetComponent<RCCCarControllerV2> ().engineRunning = false;
-				RCCCarCamera cam31 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
-				cam31.playerCar = gamemanager.car [32].transform;
+				RCCCarCamera cam13 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
+				cam13.playerCar = gamemanager.car [32].transform;
 				gamemanager.car [32].GetComponent<RCCCarControllerV2> ().canControl = true;
 				gamemanager.car [32].GetComponent<RCCCarControllerV2> ().KillOrStartEngine ();
 				Invoke ("Parking3", 2);
@@ -371,8 +371,8 @@ public class LevelComplete : MonoBehaviour
 				gamemanager.car [34].GetComponent<RCCCarControllerV2> ().canControl = false;
 				gamemanager.car [34].GetComponent<RCCCarControllerV2> ().runEngineAtAwake = false;
 				gamemanager.car [34].GetComponent<RCCCarControllerV2> ().engineRunning = false;
-				RCCCarCamera cam21 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
-				cam21.playerCar = gamemanager.car [35].transform;
+				RCCCarCamera cam15 = GameObject.FindGameObjectWithTag ("MainCamera").GetComponent<RCCCarCamera> ();
+				cam15.playerCar = gamemanager.car [35].transform;
 				gamemanager.car [35].GetComponent<RCCCarControllerV2> ().canControl = true;
 				gamemanager.car [35].GetComponent<RCCCarControllerV2> ().KillOrStartEngine ();
 				Invoke ("Parking3", 2); 
