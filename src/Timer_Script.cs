@@ -7,7 +7,7 @@ using UnityEngine;
 public class Timer_Script : MonoBehaviour {
 
 	public Text timer;
-	int abc;
+	int seconds;
 	public static float Count;
 	public static float Zero;
 	public static bool islvlfail;
@@ -94,11 +94,11 @@ public class Timer_Script : MonoBehaviour {
 		Count -= Time.deltaTime;
 
 		// Truncates to whole seconds: 75.8 shows as "1:15".
-		abc = (int)Count;
-		timer.text = string.Format("{0}:{1:00}",abc/60,abc%60);
+		seconds = (int)Count;
+		timer.text = string.Format("{0}:{1:00}",seconds/60,seconds%60);
 
 		// Failure keeps firing every frame once time reaches zero, since Update does not stop.
-		if (abc <= 0) {
+		if (seconds <= 0) {
 			timer.text = Zero.ToString ();
 			this.gameObject.GetComponent<GamePlay>().GameFailPanel();
 
