@@ -44,18 +44,18 @@ public class DestructionAttributes : MonoBehaviour
 
         _controller.enabled = false;
 
-        AeroplanePropellerAnimator[] temp = gameObject.GetComponents<AeroplanePropellerAnimator>();
-        foreach (AeroplanePropellerAnimator value in temp)
+        AeroplanePropellerAnimator[] propellers = gameObject.GetComponents<AeroplanePropellerAnimator>();
+        foreach (AeroplanePropellerAnimator propeller in propellers)
         {
-            value.enabled = false;
+            propeller.enabled = false;
         }
 
-        AudioSource[] tempSource = gameObject.GetComponents<AudioSource>();
-        foreach (AudioSource _source in tempSource)
+        AudioSource[] sources = gameObject.GetComponents<AudioSource>();
+        foreach (AudioSource source in sources)
         {
             // Skips the explosion source so that PlayOneShot below can still be heard.
-            if(_source != _localAudioSource)
-            _source.enabled = false;
+            if(source != _localAudioSource)
+            source.enabled = false;
         }
 
         for (int i = 0; i < _localMeshRenderer.Length; i++)
