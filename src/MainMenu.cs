@@ -112,11 +112,11 @@ public class MainMenu : MonoBehaviour
     }
 
 
-    void Invoke_HERE()
+    void LoadGamePlay()
     {
         Application.LoadLevel("GamePlay");
     }
-    void Invoke_HERE_22()
+    void LoadMainMenu()
     {
         Application.LoadLevel("MainMenu");
     }
@@ -173,7 +173,7 @@ public class MainMenu : MonoBehaviour
         {
             Loading.SetActive(true);
             // The two-second delay lets the loading screen show before the menu reloads.
-            Invoke("Invoke_HERE_22", 2);
+            Invoke("LoadMainMenu", 2);
         }
         if (buttonName == "back")
         {
@@ -229,7 +229,7 @@ public class MainMenu : MonoBehaviour
         Level = LevelNum;
         // The load is delayed by 3.2 seconds, leaving the loading screen and any interstitial time
         // to show.
-        Invoke("Invoke_HERE", 3.2f);
+        Invoke("LoadGamePlay", 3.2f);
 
 		if (PlayerPrefs.GetInt ("Adds", 0) == 0) {
 			AdsManager.Instance.ShowInterstitail ();
