@@ -7,10 +7,6 @@ public class GameManger : MonoBehaviour
 {
 	public GameObject[] car;
 
-	public GameManger()
-	{
-	}
-
 	private void Start()
 	{
 	}

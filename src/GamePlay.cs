@@ -23,10 +23,6 @@ public class GamePlay : MonoBehaviour
 	[SerializeField]
 	private GameObject truck;
 
-	public GamePlay()
-	{
-	}
-
 	private void Start()
 	{
 		Time.timeScale = 1f;
